@@ -47,7 +47,7 @@ namespace IntihalBulmaYazilimi
             {
                 try
                 {
-                    return (string)sk1.GetValue(KeyName.ToUpper());
+                    return (string)sk1.GetValue(KeyName.ToUpper(), "");
 
                 }
                 catch (Exception e)

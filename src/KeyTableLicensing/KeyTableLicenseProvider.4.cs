@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Threading;
 using System.IO;
+using System.Numerics;
 using Microsoft.Win32;
 
 namespace KeyTableLicensing

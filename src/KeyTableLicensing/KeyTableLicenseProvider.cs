@@ -16,20 +16,20 @@ namespace KeyTableLicensing
 
             RijndaelManaged rijndael = new RijndaelManaged();
             SetCipherMode(rijndael, CipherMode.CBC);
-            ICryptoTransform transform = (ICryptoTransform)CreateCryptoTransform(rijndael, key, iv);
+            ICryptoTransform transform = (ICryptoTransform)CreateEncryptorTransform(rijndael, key, iv);
 
             MemoryStream memoryStream = new MemoryStream();
             CryptoStream cryptoStream = new CryptoStream(memoryStream, transform, CryptoStreamMode.Write);
 
-            byte[] input = (byte[])ConvertInput(GetInputConverter(), z);
-            WriteToStream(cryptoStream, input, 0, input.Length);
-            FlushFinalBlock(cryptoStream);
+            byte[] input = (byte[])GetEncodedBytes(GetUnicodeEncoding2(), z);
+            WriteStream2(cryptoStream, input, 0, input.Length);
+            FlushCryptoBlock(cryptoStream);
 
-            byte[] output = (byte[])GetStreamBytes(memoryStream);
+            byte[] output = (byte[])MemoryStreamToArray2(memoryStream);
             CloseStream(memoryStream);
             CloseStream(cryptoStream);
 
-            return (string)DecodeOutput(output);
+            return (string)ToBase64Text(output);
         }
     }
 }
