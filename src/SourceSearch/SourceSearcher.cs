@@ -12,10 +12,10 @@ namespace SourceSearch
 
 
 
-        private static string googleUrl = "https://www.google.com/search?q={0}&lr=lang_tr&start={1}";
-        private static string askUrl = "http://www.ask.com/web?q={0}";
-        private static string bingUrl = "http://www.bing.com/search?q=\"{0}\"";
-        private static string canadaUrl = "http://www.canada.com/search/web?mkt=tr-tr&q={0}";
+        private static string googleUrl { get { return IntihalBulmaYazilimi.Properties.Settings.Default.googleUrl; } }
+        private static string askUrl { get { return IntihalBulmaYazilimi.Properties.Settings.Default.askUrl; } }
+        private static string bingUrl { get { return IntihalBulmaYazilimi.Properties.Settings.Default.bingUrl; } }
+        private static string canadaUrl { get { return IntihalBulmaYazilimi.Properties.Settings.Default.canadaUrl; } }
 
         public static KeyValuePair<string, string> SearchAsk(string sentence)
         {
@@ -38,7 +38,7 @@ namespace SourceSearch
                     if (linkNode != null)
                     {
                         string link = linkNode[0].Attributes["name"].Value;
-                        string link2 = Uri.UnescapeDataString(link.Substring(link.LastIndexOf("http") + 2));
+                        string link2 = Uri.UnescapeDataString(link.Substring(link.LastIndexOf("http")));
 
                         linkNode = itemDoc.DocumentNode.SelectNodes("//span[@class='txt_lg l-tit-txt']");
 

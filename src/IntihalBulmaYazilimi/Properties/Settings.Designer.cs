@@ -72,5 +72,53 @@ namespace IntihalBulmaYazilimi.Properties {
                 this["accuracy"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://www.google.com/search?q={0}&lr=lang_tr&start={1}")]
+        public string googleUrl {
+            get {
+                return ((string)(this["googleUrl"]));
+            }
+            set {
+                this["googleUrl"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://www.ask.com/web?q={0}")]
+        public string askUrl {
+            get {
+                return ((string)(this["askUrl"]));
+            }
+            set {
+                this["askUrl"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://www.bing.com/search?q=\"{0}\"")]
+        public string bingUrl {
+            get {
+                return ((string)(this["bingUrl"]));
+            }
+            set {
+                this["bingUrl"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://www.canada.com/search/web?mkt=tr-tr&q={0}")]
+        public string canadaUrl {
+            get {
+                return ((string)(this["canadaUrl"]));
+            }
+            set {
+                this["canadaUrl"] = value;
+            }
+        }
     }
 }
