@@ -7,7 +7,7 @@ namespace IntihalBulmaYazilimi
     {
         public string Url;
         /// <summary>
-        /// Null until a caller assigns it, since nothing creates the list.
+        /// The pieces of the text found at Url; the scan creates the list.
         /// </summary>
         public List<string> Contents;
         public int Count;
