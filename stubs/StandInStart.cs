@@ -1,7 +1,7 @@
 // Starts the program with its search-engine and activation settings pointed at the stand-in
-// server (stubs/server.py) on 127.0.0.1, leaving the shipped defaults alone. Mono does not load
-// user-scoped setting values from a config file, so they are set in the process before the
-// program's own Main runs.
+// server (stubs/server.py) on 127.0.0.1, leaving the shipped defaults alone. Mono does not read
+// user-scoped setting values from the program's .exe.config, so they are set in the process
+// before the program's own Main runs.
 //     mono StandInStart.exe <path of IntihalBulmaYazilimi.exe> <port of the stand-in>
 using System;
 using System.Reflection;
