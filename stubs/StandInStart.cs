@@ -11,8 +11,18 @@ static class StandInStart
     [STAThread]
     static void Main(string[] args)
     {
-        string root = "http://127.0.0.1:" + args[1];
         Assembly program = Assembly.LoadFrom(args[0]);
+        PointSettings(program, args[1]);
+        program.EntryPoint.Invoke(null, null);
+    }
+
+    /// <summary>
+    /// Points the program's engine and activation settings at the stand-in on 127.0.0.1:port;
+    /// the tests use it too.
+    /// </summary>
+    internal static void PointSettings(Assembly program, string port)
+    {
+        string root = "http://127.0.0.1:" + port;
         Type settingsType = program.GetType("IntihalBulmaYazilimi.Properties.Settings");
         object settings = settingsType.GetProperty("Default").GetValue(null, null);
         string[,] values =
@@ -25,6 +35,5 @@ static class StandInStart
         };
         for (int i = 0; i < values.GetLength(0); i++)
             settingsType.GetProperty(values[i, 0]).SetValue(settings, values[i, 1], null);
-        program.EntryPoint.Invoke(null, null);
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using Activation;
@@ -44,10 +43,7 @@ namespace IntihalBulmaYazilimi.Tests
         {
             Assert.False(KeyActivator.Activate("ABCD-1234"));
 
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string prefix = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-            free.Stop();
+            string prefix = "http://127.0.0.1:" + StandIn.FreePort() + "/";
             using (HttpListener server = new HttpListener())
             {
                 server.Prefixes.Add(prefix);

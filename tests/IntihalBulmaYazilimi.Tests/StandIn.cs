@@ -22,12 +22,7 @@ namespace IntihalBulmaYazilimi.Tests
 
         internal static void Use()
         {
-            string root = "http://127.0.0.1:" + port.Value;
-            Settings.Default.googleUrl = root + "/google/search?q={0}&lr=lang_tr&start={1}";
-            Settings.Default.askUrl = root + "/ask/web?q={0}";
-            Settings.Default.bingUrl = root + "/bing/search?q=\"{0}\"";
-            Settings.Default.canadaUrl = root + "/canada/search/web?mkt=tr-tr&q={0}";
-            Settings.Default.PlimusActivateKeyURL = root + "/activate?key={0}";
+            StandInStart.PointSettings(typeof(Settings).Assembly, port.Value.ToString());
         }
 
         internal static string Page(string name)
@@ -40,12 +35,18 @@ namespace IntihalBulmaYazilimi.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
-        private static int Start()
+        internal static int FreePort()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             int number = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
+            return number;
+        }
+
+        private static int Start()
+        {
+            int number = FreePort();
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "stubs")))
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
