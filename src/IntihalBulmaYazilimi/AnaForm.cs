@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Activation;
@@ -39,6 +40,7 @@ namespace IntihalBulmaYazilimi
 
         /// <summary>
         /// Searches each piece on the engines in turn until one finds it; one ResultData per link.
+        /// An engine that cannot be reached is passed over; a WebException when none can be.
         /// </summary>
         internal static List<ResultData> Tara(List<string> parcalar, out decimal yuzdeOran)
         {
@@ -51,9 +53,18 @@ namespace IntihalBulmaYazilimi
             foreach (string parca in parcalar)
             {
                 KeyValuePair<string, string> kaynak = new KeyValuePair<string, string>();
+                int ulasilamayan = 0;
                 foreach (Func<string, KeyValuePair<string, string>> motor in motorlar)
                 {
-                    kaynak = motor(parca);
+                    try
+                    {
+                        kaynak = motor(parca);
+                    }
+                    catch (WebException)
+                    {
+                        if (++ulasilamayan == motorlar.Length)
+                            throw;
+                    }
                     if (kaynak.Key != null)
                         break;
                 }
@@ -88,8 +99,20 @@ namespace IntihalBulmaYazilimi
             }
             Cursor = Cursors.WaitCursor;
             decimal yuzdeOran;
-            List<ResultData> sonuclar = Tara(parcalar, out yuzdeOran);
-            Cursor = Cursors.Default;
+            List<ResultData> sonuclar;
+            try
+            {
+                sonuclar = Tara(parcalar, out yuzdeOran);
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show("Arama motorlarına ulaşılamadı: " + ex.Message, "Tara");
+                return;
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
             new SonuclarForm(sonuclar, yuzdeOran).ShowDialog(this);
         }
 
@@ -105,15 +128,22 @@ namespace IntihalBulmaYazilimi
 
         private void btnEtkinlestir_Click(object sender, EventArgs e)
         {
-            if (KeyActivator.Activate(txtAnahtar.Text))
+            try
             {
-                Properties.Settings.Default.key = txtAnahtar.Text;
-                Properties.Settings.Default.Save();
-                EtkinGoster(true);
+                if (KeyActivator.Activate(txtAnahtar.Text))
+                {
+                    Properties.Settings.Default.key = txtAnahtar.Text;
+                    Properties.Settings.Default.Save();
+                    EtkinGoster(true);
+                }
+                else
+                {
+                    MessageBox.Show("Anahtar etkinleştirilemedi.", "Etkinleştir");
+                }
             }
-            else
+            catch (WebException ex)
             {
-                MessageBox.Show("Anahtar etkinleştirilemedi.", "Etkinleştir");
+                MessageBox.Show("Etkinleştirme sunucusuna ulaşılamadı: " + ex.Message, "Etkinleştir");
             }
         }
 

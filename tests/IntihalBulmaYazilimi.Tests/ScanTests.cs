@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using IntihalBulmaYazilimi.Properties;
 using Xunit;
 
@@ -42,6 +43,21 @@ namespace IntihalBulmaYazilimi.Tests
 
             Assert.Equal(100, oran);
             Assert.Equal(new[] { "Bir hipotez ancak", "deneyle sınandıktan sonra", "güçlenir." }, sonuclar.Single().Contents);
+        }
+
+        [Fact]
+        public void AnEngineThatCannotBeReachedIsPassedOverAndNoneReachedIsAnError()
+        {
+            Settings.Default.checkIntensity = 0;
+            List<string> parcalar = AnaForm.Parcala("Bir hipotez ancak deneyle sınandıktan sonra güçlenir.");
+            string kapali = "http://127.0.0.1:" + StandIn.FreePort() + "/?q={0}";
+            decimal oran;
+
+            Settings.Default.googleUrl = kapali;
+            Assert.Equal(StandIn.Page("bilim.txt"), AnaForm.Tara(parcalar, out oran).Single().Url);
+
+            Settings.Default.bingUrl = Settings.Default.askUrl = Settings.Default.canadaUrl = kapali;
+            Assert.Throws<WebException>(() => AnaForm.Tara(parcalar, out oran));
         }
 
         [Fact]
