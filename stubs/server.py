@@ -42,7 +42,7 @@ def search(phrase):
 
 
 def google(url, title):
-    return '<li class="g"><h3 class="r">%s <a href="%s">%s</a></h3></li>' % (title, url, url)
+    return '<li class="g"><h3 class="r"><a href="%s">%s</a></h3></li>' % (url, title)
 
 
 def bing(url, title):

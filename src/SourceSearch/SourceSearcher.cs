@@ -19,7 +19,7 @@ namespace SourceSearch
 
         public static KeyValuePair<string, string> SearchAsk(string sentence)
         {
-            string html = Web.PageFetcher.GetHtml(string.Format(askUrl, "\"" + sentence + "\""));
+            string html = Web.PageFetcher.GetHtml(string.Format(askUrl, HttpUtility.UrlEncode("\"" + sentence + "\"")));
 
             HtmlAgilityPack.HtmlDocument askDoc = new HtmlAgilityPack.HtmlDocument();
             askDoc.LoadHtml(html);
@@ -44,13 +44,13 @@ namespace SourceSearch
 
                         if (linkNode != null)
                         {
-                            string title = linkNode[0].InnerText;
+                            string title = HtmlEntity.DeEntitize(linkNode[0].InnerText);
 
 
                             string query = Regex.Replace(sentence.ToLower(), @"[^A-Za-z0-9_\s]", string.Empty).Replace("ı", string.Empty).Replace("ö", string.Empty);
                             string title2 = Regex.Replace(title.ToLower(), @"[^A-Za-z0-9_\s]", string.Empty).Replace("ı", string.Empty).Replace("ö", string.Empty);
 
-                            if (title2.Contains(query) || query.StartsWith(title2) || query.EndsWith(title2) || query.Contains(title2))
+                            if (!string.IsNullOrWhiteSpace(title2) && (title2.Contains(query) || query.StartsWith(title2) || query.EndsWith(title2) || query.Contains(title2)))
                             {
                                 if (!link2.StartsWith("http"))
                                 {
@@ -72,7 +72,7 @@ namespace SourceSearch
         {
            
 
-            string html = Web.PageFetcher.GetHtml(string.Format(bingUrl, "\"" + sentence + "\""));
+            string html = Web.PageFetcher.GetHtml(string.Format(bingUrl, HttpUtility.UrlEncode("\"" + sentence + "\"")));
 
             HtmlAgilityPack.HtmlDocument bingDoc = new HtmlAgilityPack.HtmlDocument();
 
@@ -97,11 +97,11 @@ namespace SourceSearch
                         linkNode = itemDoc.DocumentNode.SelectNodes("//a");
                         if (linkNode != null)
                         {
-                            string title = linkNode[0].InnerText;
+                            string title = HtmlEntity.DeEntitize(linkNode[0].InnerText);
 
                             string query = Regex.Replace(sentence.ToLower(), @"[^A-Za-z0-9_\s]", string.Empty).Replace("ı", string.Empty).Replace("ö", string.Empty);
                             string title2 = Regex.Replace(title.ToLower(), @"[^A-Za-z0-9_\s]", string.Empty).Replace("ı", string.Empty).Replace("ö", string.Empty);
-                            if (title2.Contains(query) || query.StartsWith(title2) || query.EndsWith(title2) || query.Contains(title2))
+                            if (!string.IsNullOrWhiteSpace(title2) && (title2.Contains(query) || query.StartsWith(title2) || query.EndsWith(title2) || query.Contains(title2)))
                             {
                                 if (!link.StartsWith("http"))
                                 {
@@ -123,7 +123,7 @@ namespace SourceSearch
         public static KeyValuePair<string, string> SearchCanada(string sentence)
         {
 
-            string html = Web.PageFetcher.GetHtml(string.Format(canadaUrl, "\"" + sentence + "\""));
+            string html = Web.PageFetcher.GetHtml(string.Format(canadaUrl, HttpUtility.UrlEncode("\"" + sentence + "\"")));
 
             HtmlAgilityPack.HtmlDocument WebSonucCevreDoc = new HtmlAgilityPack.HtmlDocument();
 
@@ -152,11 +152,11 @@ namespace SourceSearch
 
                         if (linkNode != null)
                         {
-                            string title = linkNode[0].InnerText;
+                            string title = HtmlEntity.DeEntitize(linkNode[0].InnerText);
 
                             string query = Regex.Replace(sentence.ToLower(), @"[^A-Za-z0-9_\s]", string.Empty).Replace("ı", string.Empty).Replace("ö", string.Empty);
                             string title2 = Regex.Replace(title.ToLower(), @"[^A-Za-z0-9_\s]", string.Empty).Replace("ı", string.Empty).Replace("ö", string.Empty);
-                            if (title2.Contains(query) || query.StartsWith(title2) || query.EndsWith(title2) || query.Contains(title2))
+                            if (!string.IsNullOrWhiteSpace(title2) && (title2.Contains(query) || query.StartsWith(title2) || query.EndsWith(title2) || query.Contains(title2)))
                             {
                                 if (!link.StartsWith("http"))
                                 {
@@ -175,7 +175,7 @@ namespace SourceSearch
 
         public static KeyValuePair<string, string> SearchGoogle(string sentence)
         {
-            string html = Web.PageFetcher.GetHtml(string.Format(googleUrl, "\"" + sentence + "\"", ""));
+            string html = Web.PageFetcher.GetHtml(string.Format(googleUrl, HttpUtility.UrlEncode("\"" + sentence + "\""), ""));
 
             HtmlAgilityPack.HtmlDocument googleDoc = new HtmlAgilityPack.HtmlDocument();
 
@@ -199,13 +199,13 @@ namespace SourceSearch
                     {
                    
 
-                        string title = titleNode[0].InnerText;
+                        string title = HtmlEntity.DeEntitize(titleNode[0].InnerText);
 
                             string query = Regex.Replace(sentence.ToLower(), @"[^A-Za-z0-9_\s]", string.Empty).Replace("ı", string.Empty).Replace("ö", string.Empty);
                             string title2 = Regex.Replace(title.ToLower(), @"[^A-Za-z0-9_\s]", string.Empty).Replace("ı", string.Empty).Replace("ö", string.Empty);
-                            if (title2.Contains(query) || query.StartsWith(title2) || query.EndsWith(title2) || query.Contains(title2))
+                            if (!string.IsNullOrWhiteSpace(title2) && (title2.Contains(query) || query.StartsWith(title2) || query.EndsWith(title2) || query.Contains(title2)))
                             {
-                                string link_ = itemDoc.DocumentNode.SelectNodes("//h3//a")[0].InnerText;
+                                string link_ = itemDoc.DocumentNode.SelectNodes("//h3//a")[0].Attributes["href"].Value;
                                 if(!link_.Contains("<span"))
                                 {
                                    

@@ -35,6 +35,7 @@ namespace IntihalBulmaYazilimi.Tests
 
             Assert.Equal(StandIn.Page("cay.txt"), found.Key);
             Assert.Equal(sentence, found.Value);
+            Assert.Equal(StandIn.Page("bilim.txt"), search("Ar & Ge harcamaları her yıl biraz daha artmaktadır.").Key);
             Assert.Null(search("Bu cümle hiçbir sayfada geçmeyen uydurma bir cümledir.").Key);
         }
 
