@@ -31,6 +31,10 @@ namespace IntihalBulmaYazilimi
                 {
                     return 0;
                 }
+                finally
+                {
+                    sk1.Close();
+                }
             }
         }
 
@@ -55,6 +59,10 @@ namespace IntihalBulmaYazilimi
                     return "";
 
                 }
+                finally
+                {
+                    sk1.Close();
+                }
             }
         }
 
@@ -64,13 +72,13 @@ namespace IntihalBulmaYazilimi
             {
                 RegistryKey rk = bindloc;
 
-                RegistryKey sk1 = rk.CreateSubKey(sKeyPath);
-
-                sk1.SetValue(KeyName.ToUpper(), Value);
+                using (RegistryKey sk1 = rk.CreateSubKey(sKeyPath))
+                    sk1.SetValue(KeyName.ToUpper(), Value);
 
             }
             catch (Exception e)
             {
+                throw;
             }
         }
     }
