@@ -125,13 +125,13 @@ namespace SourceSearch
 
             string html = Web.PageFetcher.GetHtml(string.Format(canadaUrl, HttpUtility.UrlEncode("\"" + sentence + "\"")));
 
-            HtmlAgilityPack.HtmlDocument WebSonucCevreDoc = new HtmlAgilityPack.HtmlDocument();
+            HtmlAgilityPack.HtmlDocument canadaDoc = new HtmlAgilityPack.HtmlDocument();
 
  
 
-            WebSonucCevreDoc.LoadHtml(html);
+            canadaDoc.LoadHtml(html);
 
-            HtmlNodeCollection results = WebSonucCevreDoc.DocumentNode.SelectNodes("//li[@class='b_algo']");
+            HtmlNodeCollection results = canadaDoc.DocumentNode.SelectNodes("//li[@class='b_algo']");
 
        
 
@@ -205,17 +205,17 @@ namespace SourceSearch
                             string title2 = Regex.Replace(title.ToLower(), @"[^A-Za-z0-9_\s]", string.Empty).Replace("ı", string.Empty).Replace("ö", string.Empty);
                             if (!string.IsNullOrWhiteSpace(title2) && (title2.Contains(query) || query.StartsWith(title2) || query.EndsWith(title2) || query.Contains(title2)))
                             {
-                                string link_ = itemDoc.DocumentNode.SelectNodes("//h3//a")[0].Attributes["href"].Value;
-                                if(!link_.Contains("<span"))
+                                string link = itemDoc.DocumentNode.SelectNodes("//h3//a")[0].Attributes["href"].Value;
+                                if(!link.Contains("<span"))
                                 {
                                    
                           
-                                    if (!link_.StartsWith("http"))
+                                    if (!link.StartsWith("http"))
                                     {
-                                        link_ = "http://" + link_;
+                                        link = "http://" + link;
                                     }
 
-                                    return new KeyValuePair<string, string>(link_, sentence);
+                                    return new KeyValuePair<string, string>(link, sentence);
                                 }
 
                                 
