@@ -8,16 +8,15 @@ namespace IntihalBulmaYazilimi
     {
 
         private static string sKeyPath = @"SOFTWARE\" + System.Windows.Forms.Application.ProductName;
-        private static RegistryKey bindloc = Registry.LocalMachine;
+        private static RegistryKey baseRegistryKey = Registry.LocalMachine;
 
 
         public static int ReadInt(string KeyName)
         {
             
-            RegistryKey rk = bindloc;
-            RegistryKey sk1 = rk.OpenSubKey(sKeyPath);
+            RegistryKey subKey = baseRegistryKey.OpenSubKey(sKeyPath);
 
-            if (sk1 == null)
+            if (subKey == null)
             {
                 return 0;
             }
@@ -25,7 +24,7 @@ namespace IntihalBulmaYazilimi
             {
                 try
                 {
-                    return (int)sk1.GetValue(KeyName.ToUpper());
+                    return (int)subKey.GetValue(KeyName.ToUpper());
                 }
                 catch (Exception e)
                 {
@@ -33,7 +32,7 @@ namespace IntihalBulmaYazilimi
                 }
                 finally
                 {
-                    sk1.Close();
+                    subKey.Close();
                 }
             }
         }
@@ -41,9 +40,8 @@ namespace IntihalBulmaYazilimi
         public static string ReadString(string KeyName)
         {
 
-            RegistryKey rk = bindloc;
-            RegistryKey sk1 = rk.OpenSubKey(sKeyPath);
-            if (sk1 == null)
+            RegistryKey subKey = baseRegistryKey.OpenSubKey(sKeyPath);
+            if (subKey == null)
             {
                 return "";
             }
@@ -51,7 +49,7 @@ namespace IntihalBulmaYazilimi
             {
                 try
                 {
-                    return (string)sk1.GetValue(KeyName.ToUpper(), "");
+                    return (string)subKey.GetValue(KeyName.ToUpper(), "");
 
                 }
                 catch (Exception e)
@@ -61,7 +59,7 @@ namespace IntihalBulmaYazilimi
                 }
                 finally
                 {
-                    sk1.Close();
+                    subKey.Close();
                 }
             }
         }
@@ -70,10 +68,8 @@ namespace IntihalBulmaYazilimi
         {
             try
             {
-                RegistryKey rk = bindloc;
-
-                using (RegistryKey sk1 = rk.CreateSubKey(sKeyPath))
-                    sk1.SetValue(KeyName.ToUpper(), Value);
+                using (RegistryKey subKey = baseRegistryKey.CreateSubKey(sKeyPath))
+                    subKey.SetValue(KeyName.ToUpper(), Value);
 
             }
             catch (Exception e)
