@@ -31,7 +31,7 @@ namespace IntihalBulmaYazilimi
         private void cbBenzerlikTarama_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Accuracy is editable only for the second mode ("Gelişmiş").
-            numDogruluk.Enabled = lblDogruluk.Enabled = ((ComboBox)sender).SelectedIndex == 1 ? true : false;
+            numDogruluk.Enabled = lblDogruluk.Enabled = ((ComboBox)sender).SelectedIndex == 1;
         }
 
         private void AyarlarForm_Shown(object sender, EventArgs e)
